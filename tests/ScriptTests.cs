@@ -66,6 +66,20 @@ namespace PokeScripter.Tests
 		}
 		
 		[Fact]
+		public void CheckedBoolValuePreviewsOne()
+		{
+			int changes = 0;
+			ScriptInstance script = NewScript("走行の許可");
+			script.ScriptValueChanged += delegate { changes++; };
+			Assert.Equal("B0 00 ", script.Preview);
+			
+			((CheckBox) script.Values["!R"].ValueController).Checked = true;
+			
+			Assert.Equal("B0 01 ", script.Preview);
+			Assert.Equal(1, changes);
+		}
+		
+		[Fact]
 		public void StoredScriptHoldsBytesValuesAndSize()
 		{
 			ScriptInstance script = NewScript("ポケモンを加える");

@@ -70,7 +70,7 @@ namespace PokeScripter.Ver001
 		[XmlAttribute("ID")] public string ID = "";
 		[XmlAttribute("名前")] public string Name = "";
 		/// <summary>
-		/// Needs a detail part for every kind GetValue builds, or indexing the second piece throws.
+		/// Needs a detail part for every kind GetValue builds but 論理型, or indexing the second piece throws.
 		/// </summary>
 		[XmlAttribute("種類")] public string TypeText = "";
 		[XmlAttribute("初期値")] public string DefaultValue = "";

@@ -33,9 +33,7 @@ namespace PokeScripter.Ver001
 						valueTemplate, TypeNames[1] );
 				//論理型
 				case "論理型":
-					// Returning null here makes ScriptInstance throw a NullReferenceException when
-					// it hooks the event.
-					return null;
+					return new BoolValueInstance( valueTemplate );
 			}
 			
 			//よくわからないなら、nullを返す

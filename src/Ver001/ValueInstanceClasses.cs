@@ -92,6 +92,52 @@ namespace PokeScripter.Ver001
 		}
 	}
 	
+	/// <summary>論理値</summary>
+	public class BoolValueInstance : ValueInstanceBase
+	{
+		/// <summary>論理型の値</summary>
+		/// <param name="valueTemplate">テンプレート</param>
+		public BoolValueInstance( ValueTemplate valueTemplate )
+			: base( valueTemplate )
+		{
+			//表示する名前
+			Label label = new Label();
+			label.Text = this.Name;
+			this.Label = label;
+			
+			//真偽を入力する装置
+			CheckBox checkBox = new CheckBox();
+			checkBox.CheckedChanged += new EventHandler( InerValueChanged );
+			
+			this.ValueController = checkBox;
+		}
+		
+		/// <summary>プレビュー用のバイナリを作る</summary>
+		public override string Preview
+		{
+			get { return String.Format( "{0:X2} ", this.Value ); }
+		}
+		
+		/// <summary>バイトでなくてはならない</summary>
+		public override int Length
+		{
+			get { return 1; }
+		}
+		
+		/// <summary>モニター用に、変数の値を取り出す</summary>
+		public override int Value
+		{
+			get
+			{
+				//このコントローラにキャストし直して、値を取り出す
+				CheckBox checkBox = this.ValueController
+					as CheckBox;
+				
+				return checkBox.Checked ? 1 : 0;
+			}
+		}
+	}
+	
 	/// <summary>リスト値</summary>
 	public class ListValueInstance : ValueInstanceBase
 	{
