@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace PokeScripter.Ver001
@@ -14,7 +13,6 @@ namespace PokeScripter.Ver001
 		}
 		
 		/// <summary>入力されたアドレス(16進数6桁)</summary>
-		[Browsable(true)]
 		public override string Text
 		{
 			get { return this.textBox1.Text; }
