@@ -95,6 +95,26 @@ namespace PokeScripter.Tests
 		}
 		
 		[Fact]
+		public void FourByteValueAboveTheSignedMaximumIsStored()
+		{
+			ValueTemplate value = new ValueTemplate();
+			value.ID = "N";
+			value.Name = "数";
+			value.TypeText = "整数型:4";
+			ScriptTemplate template = new ScriptTemplate();
+			template.StructureText = "10 !N";
+			template.Values = new ValueTemplate[] { value };
+			ScriptInstance script = new ScriptInstance(template);
+			script.ScriptValueChanged += delegate { };
+			((NumericUpDown) script.Values["!N"].ValueController).Value = 0xFFFFFFFF;
+			
+			StoredScript stored = new StoredScript(script);
+			
+			Assert.Equal(new byte[] { 0x10, 0xFF, 0xFF, 0xFF, 0xFF }, stored.ByteArray);
+			Assert.Equal(new string[] { "数(4294967295)" }, stored.ValuesText);
+		}
+		
+		[Fact]
 		public void BadAddressCannotBeStored()
 		{
 			ScriptInstance script = NewScript("ジャンプ");

@@ -24,17 +24,20 @@ namespace PokeScripter.Ver001
 				= new XmlSerializer(typeof(List<ScriptTemplate>));
 			
 			//ファイルからデシリアライズ
-			FileStream fileStream = new FileStream(fileName, FileMode.Open);
-			// Prohibiting DTDs and clearing the resolver keeps the template file from pulling in
-			// external entities or other files.
-			XmlReaderSettings readerSettings = new XmlReaderSettings();
-			readerSettings.DtdProcessing = DtdProcessing.Prohibit;
-			readerSettings.XmlResolver = null;
-			XmlReader reader = XmlReader.Create(fileStream, readerSettings);
-			// The root must deserialize as a list of "スクリプト" elements; any other root throws
-			// InvalidOperationException and the stream is left open.
-			this.scriptTemplates = (List<ScriptTemplate>) deserializer.Deserialize(reader);
-			fileStream.Close();
+			using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+			{
+				// Prohibiting DTDs and clearing the resolver keeps the template file from pulling in
+				// external entities or other files.
+				XmlReaderSettings readerSettings = new XmlReaderSettings();
+				readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+				readerSettings.XmlResolver = null;
+				using (XmlReader reader = XmlReader.Create(fileStream, readerSettings))
+				{
+					// The root must deserialize as a list of "スクリプト" elements; any other root
+					// throws InvalidOperationException, and the reader and stream are closed all the same.
+					this.scriptTemplates = (List<ScriptTemplate>) deserializer.Deserialize(reader);
+				}
+			}
 		}
 	}
 	

@@ -75,7 +75,7 @@ namespace PokeScripter.Ver001
 		public abstract int Length { get; }
 		
 		/// <summary>モニター用に、変数の値を取り出す</summary>
-		public abstract int Value { get; }
+		public abstract long Value { get; }
 		
 		/// <summary>ちゃんと設定してないのに
 		/// 派生クラスが値が変わったことを知らせられるように</summary>

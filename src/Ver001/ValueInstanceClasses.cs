@@ -78,7 +78,7 @@ namespace PokeScripter.Ver001
 		}
 		
 		/// <summary>モニター用に、変数の値を取り出す</summary>
-		public override int Value
+		public override long Value
 		{
 			get
 			{
@@ -86,8 +86,8 @@ namespace PokeScripter.Ver001
 				NumericUpDown integerPoint = this.ValueController
 					as NumericUpDown;
 				
-				// Values above int.MaxValue (size 4 or more) throw OverflowException.
-				return Decimal.ToInt32( integerPoint.Value );
+				// Four bytes or more reach past int.MaxValue, so the value is read as long.
+				return Decimal.ToInt64( integerPoint.Value );
 			}
 		}
 	}
@@ -125,7 +125,7 @@ namespace PokeScripter.Ver001
 		}
 		
 		/// <summary>モニター用に、変数の値を取り出す</summary>
-		public override int Value
+		public override long Value
 		{
 			get
 			{
@@ -205,7 +205,7 @@ namespace PokeScripter.Ver001
 		}
 
 		/// <summary>モニター用に、変数の値を取り出す</summary>
-		public override int Value {
+		public override long Value {
 			get
 			{
 				//このコントローラにキャストし直す
@@ -375,7 +375,7 @@ namespace PokeScripter.Ver001
 		}
 		
 		/// <summary>モニター用に、変数の値を取り出す</summary>
-		public override int Value
+		public override long Value
 		{
 			get
 			{
