@@ -291,15 +291,15 @@ namespace PokeScripter.Ver001
 		public ListValueItem( string text )
 		{
 			//１行の記述を=の前後で分割して
-			string [] lines
+			string [] parts
 				= text.Split(
 					new string[]{"="}, StringSplitOptions.RemoveEmptyEntries);
 			
 			//後の部分を名前にして
-			Name = lines[1];
+			Name = parts[1];
 			
 			//前の部分を値にして
-			Value = byte.Parse( lines[0],
+			Value = byte.Parse( parts[0],
 				System.Globalization.NumberStyles.HexNumber);
 		}
 		
